@@ -1,0 +1,9 @@
+namespace Evnelio.Definitive.Model
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}
