@@ -57,7 +57,7 @@ namespace Evnelio.DE.Modulo.Utilitario
 
         private async Task CargarDatosAsync()
         {
-            _entidadesFinancieras = await _EntidadFinancieraService.GetEntidadesFinancierasAsync();
+            _entidadesFinancieras = await _EntidadFinancieraService.ObtenerEntidadesFinancierasAsync();
             _Helpers.ConfigurarColumnasDataGridView(dtgvEntidadFinanciera, _entidadesFinancieras, _configuracionColumnas);
             _dataGridHelper.ConfigurarPaginacion(_entidadesFinancieras);
 
@@ -105,7 +105,7 @@ namespace Evnelio.DE.Modulo.Utilitario
                 if (response == null)
                 {
 
-                    await _EntidadFinancieraService.AgregarEntidadFinanciera(txtcodigo.Text, txtdescripcion.Text);
+                    await _EntidadFinancieraService.AgregarEntidadFinancieraAsync(new EntidadFinancieraModel { ent_fin_id = txtcodigo.Text, ent_fin_descri = txtdescripcion.Text });
                     MessageBox.Show("Registro Guardado Correctamente.");
                 }
                 else
@@ -118,7 +118,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             }
             else
             {
-                await _EntidadFinancieraService.ActualizarEntidadFinanciera(txtcodigo.Text, txtdescripcion.Text);
+                await _EntidadFinancieraService.ActualizarEntidadFinancieraAsync(new EntidadFinancieraModel { ent_fin_id = txtcodigo.Text, ent_fin_descri = txtdescripcion.Text });
 
             }
 
@@ -185,7 +185,7 @@ namespace Evnelio.DE.Modulo.Utilitario
                 if (result == DialogResult.Yes)
                 {
                     // Llamar al servicio de eliminación
-                    await _EntidadFinancieraService.EliminarEntidadFinanciera(entFinId);
+                    await _EntidadFinancieraService.EliminarEntidadFinancieraAsync(entFinId);
 
                     // Actualizar el DataGridView
                     await CargarDatosAsync();

@@ -13,7 +13,7 @@ namespace Evnelio.DE.Modulo.Utilitario
     {
         private readonly ApiClient _apiClient;
         private int _paginaActual = 1;
-        private List<PlanContableModel> _planContable;
+        private List<PlanContableListaModel> _planContable;
         private const int ElementosPorPagina = 10;
         /// <summary>
         /// Stays 0 until a row is double-clicked, and an edit sends whatever it holds.
@@ -46,7 +46,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             { "eliminado", ("eliminado", false) },
          };
 
-        private readonly PaginacionHelper<PlanContableModel> _dataGridHelper;
+        private readonly PaginacionHelper<PlanContableListaModel> _dataGridHelper;
         private readonly PlanContableService  _PlanContableService;
         private readonly TipoAnalisisService _TipoAnalisisService;
         private readonly TipoCuentaService _TipoCuentaService;
@@ -60,7 +60,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             _PlanContableService = new PlanContableService();
             _TipoCuentaService = new TipoCuentaService();
             _NivelesCuentaContableService = new NivelesCuentaContableService ();
-            _dataGridHelper = new PaginacionHelper<PlanContableModel>(ElementosPorPagina, dtgvPlanContable, flowLayoutPanel1);
+            _dataGridHelper = new PaginacionHelper<PlanContableListaModel>(ElementosPorPagina, dtgvPlanContable, flowLayoutPanel1);
             _Helpers = new Helpers.Helpers();
             this.txtbusqueda.TextChanged += (s, e) => FiltrarEntidades();
 
@@ -76,14 +76,14 @@ namespace Evnelio.DE.Modulo.Utilitario
         private void FiltrarEntidades()
         {
             // Lowercasing both the query and the fields makes the match case-insensitive; it
-            // matches on the id and the description, not on codigo.
+            // matches on codigo and the description.
             string busqueda = txtbusqueda.Text.ToLower();
             // Llamar al helper para filtrar por múltiples campos usando un único delegado
-            _dataGridHelper.FiltrarData(busqueda, e => e.cuenta_contable_id.ToString().ToLower().Contains(busqueda) || e.descripcion.ToLower().Contains(busqueda));
+            _dataGridHelper.FiltrarData(busqueda, e => e.codigo.ToString().Contains(busqueda) || e.descripcion.ToLower().Contains(busqueda));
         }
         private async Task CargarDatosAsync()
         {
-            _planContable = await _PlanContableService.GetCuentaContableAsync();
+            _planContable = await _PlanContableService.ObtenerPlanContableAsync();
             _Helpers.ConfigurarColumnasDataGridView(dtgvPlanContable, _planContable, _configuracionColumnas);
             _dataGridHelper.ConfigurarPaginacion(_planContable);
         }
@@ -139,7 +139,7 @@ namespace Evnelio.DE.Modulo.Utilitario
 
         private async void btnguardar_Click(object sender, EventArgs e)
         {
-            var plancontable = new PlanContableModel
+            var plancontable = new PlanContableCrudModelInsert
             {
                 codigo = Convert.ToInt32(txtcodigo.Value),
                 nivel = cbxNivel.SelectedValue.ToString(),
@@ -158,12 +158,12 @@ namespace Evnelio.DE.Modulo.Utilitario
             else if (rbtAcreedor.Checked) { plancontable.tipo_saldo = "A"; }
 
             
-            // The flags travel as the lowercase strings "true" and "false", and the double-click
-            // handler compares against "true", so both sides must keep that spelling.
-            plancontable.centro_costos = chkCentroCosto.Checked ? "true" : "false";
-            plancontable.destino = chkDestino.Checked ? "true" : "false";
-            plancontable.base_imponible = chkBaseImp.Checked ? "true" : "false";
-            plancontable.flujo_efectivo = chkFlujoEfectivo.Checked ? "true" : "false";
+            // The flags travel as booleans; the double-click handler reads their cells back as
+            // "True" or "False".
+            plancontable.centro_costos = chkCentroCosto.Checked;
+            plancontable.destino = chkDestino.Checked;
+            plancontable.base_imponible = chkBaseImp.Checked;
+            plancontable.flujo_efectivo = chkFlujoEfectivo.Checked;
 
             // Both are always sent as 0 from this screen.
             plancontable.cuentas_debe = 0;
@@ -260,10 +260,10 @@ namespace Evnelio.DE.Modulo.Utilitario
             rbtAcreedor.Checked = (tipo_saldo == "A");
 
 
-            chkCentroCosto.Checked = (centro_costo == "true");
-            chkDestino.Checked = (destino == "true");
-            chkBaseImp.Checked = (base_imponible == "true");
-            chkFlujoEfectivo.Checked = (flujo_efectivo == "true");
+            chkCentroCosto.Checked = (centro_costo == "True");
+            chkDestino.Checked = (destino == "True");
+            chkBaseImp.Checked = (base_imponible == "True");
+            chkFlujoEfectivo.Checked = (flujo_efectivo == "True");
 
             // Set as int, the same type btnguardar_Click reads from these combos with
             // Convert.ToInt32.

@@ -57,6 +57,16 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
 
+        /// <summary>
+        /// The institution whose ent_fin_id is that code, or null where there is none.
+        /// </summary>
+        public async Task<EntidadFinancieraModel?> BuscarEntidadFinancieraAsync(string entFinId)
+        {
+            var entidades = await ObtenerEntidadesFinancierasAsync(entFinId);
+            return entidades.FirstOrDefault(e => e.ent_fin_id == entFinId);
+        }
+
+
         public async Task AgregarEntidadFinancieraAsync(EntidadFinancieraModel entidad)
         {
             await EnviarSolicitudAsync(() => _apiClient.PostAsync("entidad_financiera", entidad), "agregar");

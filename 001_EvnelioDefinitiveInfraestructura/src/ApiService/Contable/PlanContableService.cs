@@ -58,6 +58,15 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
 
+        /// <summary>
+        /// The account whose codigo is that text, or null where there is none.
+        /// </summary>
+        public async Task<PlanContableListaModel?> BuscarCuentaContableAsync(string codigo)
+        {
+            var cuentas = await ObtenerPlanContableAsync();
+            return cuentas.FirstOrDefault(c => c.codigo.ToString() == codigo);
+        }
+
         public async Task AgregarPlanContable(PlanContableCrudModelInsert planContable)
         {
             await RealizarPeticionAsync(() => _apiClient.PostAsync("cuenta_contable", planContable), "agregar");

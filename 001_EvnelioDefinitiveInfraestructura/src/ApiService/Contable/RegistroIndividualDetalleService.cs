@@ -42,12 +42,12 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
                 // 0 and a missing text field becomes null.
                 return dataArray.Select(item => new RegistroIndividualDetalleModel
                 {
-                    RetCodigo = item["ret_codigo"]?.Value<int>() ?? 0,
-                    RetDescripcion = item["ret_descripcion"]?.Value<string>(),
-                    RetBimpoDescrip = item["ret_bimpo_descrip"]?.Value<string>(),
-                    RetDebeMo = item["ret_debe_mo"]?.Value<decimal>() ?? 0,
-                    RetHaberMo = item["ret_haber_mo"]?.Value<decimal>() ?? 0,
-                    retdevtipocuenta = item["ret_dev_tipo_cuenta"]?.Value<decimal>() ?? 0
+                    ret_codigo = item["ret_codigo"]?.Value<int>() ?? 0,
+                    ret_descripcion = item["ret_descripcion"]?.Value<string>(),
+                    ret_bimpo_descrip = item["ret_bimpo_descrip"]?.Value<string>(),
+                    ret_debe_mo = item["ret_debe_mo"]?.Value<decimal>() ?? 0,
+                    ret_haber_mo = item["ret_haber_mo"]?.Value<decimal>() ?? 0,
+                    ret_dev_tipo_cuenta = item["ret_dev_tipo_cuenta"]?.Value<decimal>() ?? 0
                 }).ToList();
 
             }, "listar");
