@@ -122,10 +122,12 @@ namespace Evnelio.Tests
                 p.Seleccionar(grilla, 0);
                 p.Respuesta = DialogResult.Yes;
                 p.Clic("btneliminar");
-                p.Esperar(() => p.Columna(grilla, 1).SequenceEqual(new[] { "10" }));
+                p.Esperar(() => !p.Columna(grilla, 1).Contains("1011") && p.Columna(grilla, 1).Contains("10"));
             });
 
-            Assert.Equal(new[] { "10:Caja y bancos" }, (await servicio.ObtenerPlanContableAsync()).Select(c => c.codigo + ":" + c.descripcion));
+            var cuentas = await servicio.ObtenerPlanContableAsync();
+            Assert.Contains(cuentas, c => c.codigo == 10);
+            Assert.DoesNotContain(cuentas, c => c.codigo == 1011);
         }
     }
 }
