@@ -1,4 +1,7 @@
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using Evnelio.Definitive.Infraestructura.ApiController;
 using Evnelio.Definitive.Infraestructura.ApiService.Contable;
 using Evnelio.Definitive.Infraestructura.Utilitarios;
@@ -175,6 +178,24 @@ namespace Evnelio.Tests
             Assert.Equal(
                 new[] { (121201, "Facturas por cobrar", "Gravada", 200m, 0m, 1m), (401111, "IGV", "Gravada", 0m, 36m, 2m), (701211, "Ventas", "Gravada", 0m, 200m, 4m) },
                 lineas.Select(l => (l.ret_codigo, l.ret_descripcion, l.ret_bimpo_descrip, l.ret_debe_mo, l.ret_haber_mo, l.ret_dev_tipo_cuenta)));
+
+            // A server that sends JSON null in a numeric field: that field becomes 0.
+            var libre = new TcpListener(IPAddress.Loopback, 0);
+            libre.Start();
+            GlobalSettings.ApiBaseUrl = $"http://127.0.0.1:{((IPEndPoint)libre.LocalEndpoint).Port}/";
+            libre.Stop();
+            using var servidor = new HttpListener();
+            servidor.Prefixes.Add(GlobalSettings.ApiBaseUrl);
+            servidor.Start();
+            var respuesta = servidor.GetContextAsync().ContinueWith(c =>
+            {
+                var cuerpo = Encoding.UTF8.GetBytes("[{\"ret_codigo\":null,\"ret_descripcion\":\"Ventas\",\"ret_debe_mo\":null,\"ret_haber_mo\":200,\"ret_dev_tipo_cuenta\":null}]");
+                c.Result.Response.OutputStream.Write(cuerpo, 0, cuerpo.Length);
+                c.Result.Response.Close();
+            });
+            var nulos = await new RegistroIndividualDetalleService().ListarDetallesAsync(new RegistroIndividualDetalleRequest());
+            await respuesta;
+            Assert.Equal((0, "Ventas", 0m, 200m, 0m), nulos.Select(l => (l.ret_codigo, l.ret_descripcion, l.ret_debe_mo, l.ret_haber_mo, l.ret_dev_tipo_cuenta)).Single());
         }
 
         [Fact]

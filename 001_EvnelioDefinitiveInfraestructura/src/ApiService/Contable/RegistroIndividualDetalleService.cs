@@ -38,16 +38,16 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
                 // the wrapper turns that into an "Error al listar" exception.
                 JArray dataArray = JArray.Parse(response);
 
-                // Fields are mapped by hand from snake_case names; a missing numeric field becomes
-                // 0 and a missing text field becomes null.
+                // Fields are mapped by hand from snake_case names; a missing or null numeric field
+                // becomes 0 and a missing text field becomes null.
                 return dataArray.Select(item => new RegistroIndividualDetalleModel
                 {
-                    ret_codigo = item["ret_codigo"]?.Value<int>() ?? 0,
+                    ret_codigo = item["ret_codigo"]?.Value<int?>() ?? 0,
                     ret_descripcion = item["ret_descripcion"]?.Value<string>(),
                     ret_bimpo_descrip = item["ret_bimpo_descrip"]?.Value<string>(),
-                    ret_debe_mo = item["ret_debe_mo"]?.Value<decimal>() ?? 0,
-                    ret_haber_mo = item["ret_haber_mo"]?.Value<decimal>() ?? 0,
-                    ret_dev_tipo_cuenta = item["ret_dev_tipo_cuenta"]?.Value<decimal>() ?? 0
+                    ret_debe_mo = item["ret_debe_mo"]?.Value<decimal?>() ?? 0,
+                    ret_haber_mo = item["ret_haber_mo"]?.Value<decimal?>() ?? 0,
+                    ret_dev_tipo_cuenta = item["ret_dev_tipo_cuenta"]?.Value<decimal?>() ?? 0
                 }).ToList();
 
             }, "listar");
