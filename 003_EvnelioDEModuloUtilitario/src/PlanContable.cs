@@ -243,8 +243,8 @@ namespace Evnelio.DE.Modulo.Utilitario
             string idtipoanalisis = dtgvPlanContable.Rows[e.RowIndex].Cells[5].Value.ToString();
             string idtipocuenta = dtgvPlanContable.Rows[e.RowIndex].Cells[4].Value.ToString();
             string nivel= dtgvPlanContable.Rows[e.RowIndex].Cells[2].Value.ToString();
-            string tipo_moneda=dtgvPlanContable.Rows[e.RowIndex].Cells[6].Value.ToString();
-            string tipo_saldo= dtgvPlanContable.Rows[e.RowIndex].Cells[7].Value.ToString();
+            string tipo_moneda=dtgvPlanContable.Rows[e.RowIndex].Cells[6].Value?.ToString();
+            string tipo_saldo= dtgvPlanContable.Rows[e.RowIndex].Cells[7].Value?.ToString();
             string centro_costo=dtgvPlanContable.Rows[e.RowIndex].Cells[8].Value.ToString();
             string destino=dtgvPlanContable.Rows[e.RowIndex].Cells[9].Value.ToString();
             string base_imponible=dtgvPlanContable.Rows[e.RowIndex].Cells[10].Value.ToString();
@@ -305,7 +305,7 @@ namespace Evnelio.DE.Modulo.Utilitario
 
         private void button1_Click(object sender, EventArgs e)
         {
-            cbxTipAnalisis.SelectedValue = Convert.ToInt32(textBox1.Text);
+            if (int.TryParse(textBox1.Text, out var tipoAnalisis)) cbxTipAnalisis.SelectedValue = tipoAnalisis;
         }
     }
 }

@@ -63,6 +63,7 @@ namespace Evnelio.Tests
         {
             var servicio = new PlanContableService();
             await servicio.AgregarPlanContable(new PlanContableCrudModelInsert { codigo = 10, nivel = "1", descripcion = "Caja y bancos", tipo_cuenta = 1, tipo_analisis = 1, tipo_moneda = "S", tipo_saldo = "D" });
+            await servicio.AgregarPlanContable(new PlanContableCrudModelInsert { codigo = 19, nivel = "1", descripcion = "Sin moneda ni saldo", tipo_cuenta = 1, tipo_analisis = 1 });
 
             Pantalla.Usar<PlanContable>(p =>
             {
@@ -72,6 +73,12 @@ namespace Evnelio.Tests
                 var tipoCuenta = p.Control<ComboBox>("cbxTipoCuenta");
                 string[] opciones = { "chkCentroCosto", "chkDestino", "chkBaseImp", "chkFlujoEfectivo" };
                 p.Esperar(() => p.Columna(grilla, 1).Contains("10") && nivel.Items.Count > 0 && tipoAnalisis.Items.Count > 0 && tipoCuenta.Items.Count > 0);
+
+                p.Control<TextBox>("txtbusqueda").Text = "19";
+                p.DobleClic(grilla, 0);
+                Assert.Equal("Sin moneda ni saldo", p.Control<RichTextBox>("txtdescripcion").Text);
+                Assert.DoesNotContain(new[] { "rbtSoles", "rbtDolares", "rbtDeudor", "rbtAcreedor" }, r => p.Control<RadioButton>(r).Checked);
+                p.Clic("btncancelar");
 
                 p.Clic("btnAgregar");
                 p.Control<NumericUpDown>("txtcodigo").Value = 1011;
