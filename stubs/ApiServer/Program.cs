@@ -1,6 +1,6 @@
 // Stand-in for the program's REST API, for trying and testing the program here: it keeps the
 // records in memory while it runs and answers in the shapes that the services in
-// 001_EvnelioDefinitiveInfraestructura read. Start it with --urls http://127.0.0.1:PORT.
+// Evnelio.Definitive.Infraestructura read. Start it with --urls http://127.0.0.1:PORT.
 using System.Globalization;
 using System.Text.Json.Nodes;
 
