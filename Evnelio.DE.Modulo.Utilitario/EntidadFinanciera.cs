@@ -43,7 +43,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             _Helpers = new Helpers.Helpers();
             // The filter runs on every keystroke against the already loaded list, not the service.
             txtbusqueda.TextChanged += (s, e) => FiltrarEntidades();
-            Load += async (sender, e) => await CargarDatosAsync(); ;
+            Load += async (sender, e) => await CargarDatosAsync();
         }
 
         private void FiltrarEntidades()

@@ -161,7 +161,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             dtgvPlanContable.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             dtgvPlanContable.Size = new System.Drawing.Size(613, 355);
             dtgvPlanContable.TabIndex = 0;
-            dtgvPlanContable.CellDoubleClick += dtgvdtgvPlanContable_CellDoubleClick;
+            dtgvPlanContable.CellDoubleClick += dtgvPlanContable_CellDoubleClick;
             // 
             // tabPage2
             // 

@@ -229,7 +229,7 @@ namespace Evnelio.DE.Modulo.Utilitario
             txtcodigo.Enabled = true;
         }
 
-        private void dtgvdtgvPlanContable_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dtgvPlanContable_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return; // Evitar encabezados
 
@@ -284,15 +284,15 @@ namespace Evnelio.DE.Modulo.Utilitario
                 DataGridViewRow filaSeleccionada = dtgvPlanContable.SelectedRows[0];
 
                 // Cells[1] is the code column, which is what the confirmation message shows.
-                string entFinId = filaSeleccionada.Cells[0].Value.ToString();
-                string entFinDescripcion = filaSeleccionada.Cells[1].Value.ToString();
+                string cuentaContableId = filaSeleccionada.Cells[0].Value.ToString();
+                string codigo = filaSeleccionada.Cells[1].Value.ToString();
 
-                DialogResult result = MessageBox.Show($"¿Está seguro de que desea eliminar el registro  {entFinDescripcion}?", "Confirmar eliminación", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                DialogResult result = MessageBox.Show($"¿Está seguro de que desea eliminar el registro  {codigo}?", "Confirmar eliminación", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 if (result == DialogResult.Yes)
                 {
 
-                    await _PlanContableService.EliminarPlanContable(entFinId);
+                    await _PlanContableService.EliminarPlanContable(cuentaContableId);
                     await CargarDatosAsync();
 
                 }
