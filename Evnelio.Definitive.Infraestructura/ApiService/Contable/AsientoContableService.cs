@@ -24,11 +24,11 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// With no id it lists every entry; with an id it fetches that single entry. An empty body
         /// yields an empty list rather than an error.
         /// </summary>
-        public async Task<List<AsientoContableListaModel>> ObtenerAsync(string? FinId = null)
+        public async Task<List<AsientoContableListaModel>> ObtenerAsync(string? id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"asiento_contable/{FinId}" : "asiento_contable";
+                string endpoint = id != null ? $"asiento_contable/{id}" : "asiento_contable";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
@@ -182,9 +182,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// <summary>
         /// The id is appended as given; null gives the bare collection route.
         /// </summary>
-        public async Task EliminarAsync(string entFinId)
+        public async Task EliminarAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("asiento_contable/" + entFinId), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("asiento_contable/" + id), "eliminar");
         }
 
 

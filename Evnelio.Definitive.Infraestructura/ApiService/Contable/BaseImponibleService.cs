@@ -23,11 +23,11 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// <summary>
         /// A null code lists everything; a code fetches one record, which is wrapped into a list.
         /// </summary>
-        public async Task<List<BaseImponibleModel>> ListarBaseImpAsync(string entCodigo = null)
+        public async Task<List<BaseImponibleModel>> ListarBaseImpAsync(string id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = entCodigo != null ? $"base_imponible/{entCodigo}" : "base_imponible";
+                string endpoint = id != null ? $"base_imponible/{id}" : "base_imponible";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
@@ -66,9 +66,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
 
-        public async Task EliminarBaseImpAsync(string entCodigo)
+        public async Task EliminarBaseImpAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("base_imponible/" + entCodigo), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("base_imponible/" + id), "eliminar");
         }
 
 

@@ -23,11 +23,11 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// With no id it lists all journals; an id returns a one-item list. An empty body or a zero
         /// Count yields an empty list.
         /// </summary>
-        public async Task<List<LibroDiarioList>> ObtenerAsync(string? FinId = null)
+        public async Task<List<LibroDiarioList>> ObtenerAsync(string? id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"diario/{FinId}" : "diario";
+                string endpoint = id != null ? $"diario/{id}" : "diario";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
@@ -69,9 +69,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         {
             await EnviarSolicitudAsync(() => _apiClient.PutAsync($"diario/{id}", entidad), "actualizar");
         }
-        public async Task EliminarAsync(string entFinId)
+        public async Task EliminarAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("diario/" + entFinId), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("diario/" + id), "eliminar");
         }
 
 

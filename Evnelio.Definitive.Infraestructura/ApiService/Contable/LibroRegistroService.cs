@@ -21,11 +21,11 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// With no id it lists all registers; an id returns a one-item list. An empty body or a
         /// zero Count yields an empty list.
         /// </summary>
-        public async Task<List<LibroRegistroModel>> ObtenerAsync(string? FinId = null)
+        public async Task<List<LibroRegistroModel>> ObtenerAsync(string? id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"libro_registro/{FinId}" : "libro_registro";
+                string endpoint = id != null ? $"libro_registro/{id}" : "libro_registro";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
@@ -69,9 +69,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// <summary>
         /// The id is concatenated without escaping, so it must already be valid in a route.
         /// </summary>
-        public async Task EliminarAsync(string entFinId)
+        public async Task EliminarAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("libro_registro/" + entFinId), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("libro_registro/" + id), "eliminar");
         }
 
 

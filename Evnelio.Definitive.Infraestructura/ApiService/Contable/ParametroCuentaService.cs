@@ -18,14 +18,14 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
         /// <summary>
-        /// A null entCodigo lists all parameters; any other value, even an empty string, is
+        /// A null id lists all parameters; any other value, even an empty string, is
         /// appended to the route.
         /// </summary>
-        public async Task<List<ParametroCuentaModel>> ListarParamCtaAsync(string entCodigo = null)
+        public async Task<List<ParametroCuentaModel>> ListarParamCtaAsync(string id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = entCodigo != null ? $"param_cuenta_contable/{entCodigo}" : "param_cuenta_contable";
+                string endpoint = id != null ? $"param_cuenta_contable/{id}" : "param_cuenta_contable";
 
                 var response = await _apiClient.GetAsync(endpoint);
 
@@ -66,9 +66,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
             await EnviarSolicitudAsync(() => _apiClient.PutAsync($"param_cuenta_contable/{id}", entidad), "actualizar");
         }
 
-        public async Task EliminarParamCtaAsync(string entCodigo)
+        public async Task EliminarParamCtaAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync($"param_cuenta_contable/{entCodigo}"), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync($"param_cuenta_contable/{id}"), "eliminar");
         }
 
         /// <summary>

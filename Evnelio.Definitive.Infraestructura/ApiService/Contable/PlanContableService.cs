@@ -17,14 +17,14 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
 
         }
         /// <summary>
-        /// A null FinId lists the whole chart of accounts; a non-null value narrows the route to
+        /// A null id lists the whole chart of accounts; a non-null value narrows the route to
         /// that id.
         /// </summary>
-        public async Task<List<PlanContableListaModel>> ObtenerPlanContableAsync(string FinId = null)
+        public async Task<List<PlanContableListaModel>> ObtenerPlanContableAsync(string id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"cuenta_contable/{FinId}" : "cuenta_contable";
+                string endpoint = id != null ? $"cuenta_contable/{id}" : "cuenta_contable";
 
                 var response = await _apiClient.GetAsync(endpoint);
 
@@ -80,9 +80,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
             await RealizarPeticionAsync(() => _apiClient.PutAsync($"cuenta_contable/{id}", planContable), "actualizar");
         }
 
-        public async Task EliminarPlanContable(string entFinId)
+        public async Task EliminarPlanContable(string id)
         {
-            await RealizarPeticionAsync(() => _apiClient.DeleteAsync($"cuenta_contable/{entFinId}"), "eliminar");
+            await RealizarPeticionAsync(() => _apiClient.DeleteAsync($"cuenta_contable/{id}"), "eliminar");
         }
         /// <summary>
         /// Used for write requests whose response body is discarded; only whether the call throws

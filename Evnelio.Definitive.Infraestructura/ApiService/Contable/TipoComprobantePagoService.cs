@@ -18,14 +18,14 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
         // Consulta: Obtener tipo de comprobante de pago
-        public async Task<List<TipoComprobantePagoModel>> ObtenerTiposComprobantesAsync(string entCodigo = null)
+        public async Task<List<TipoComprobantePagoModel>> ObtenerTiposComprobantesAsync(string tipCpbtPagId = null)
         {
-            // A null entCodigo lists all voucher types; otherwise the code is appended to the
+            // A null tipCpbtPagId lists all voucher types; otherwise the code is appended to the
             // route.
             return await EnviarSolicitudAsync(async () =>
             {
                 // Construcción de la URL correcta
-                string endpoint = entCodigo != null ? $"tipo_comprobante_pago/{entCodigo}" : "tipo_comprobante_pago";
+                string endpoint = tipCpbtPagId != null ? $"tipo_comprobante_pago/{tipCpbtPagId}" : "tipo_comprobante_pago";
 
                 var response = await _apiClient.GetAsync(endpoint);
 

@@ -17,13 +17,13 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
 
         }
         /// <summary>
-        /// A null FinId lists all identity document types; otherwise the id narrows the route.
+        /// A null id lists all identity document types; otherwise the id narrows the route.
         /// </summary>
-        public async Task<List<TipoDocumentoModel>> ObtenerAsync(string FinId = null)
+        public async Task<List<TipoDocumentoModel>> ObtenerAsync(string id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"tipo_docum_identidad/{FinId}" : "tipo_docum_identidad";
+                string endpoint = id != null ? $"tipo_docum_identidad/{id}" : "tipo_docum_identidad";
 
                 var response = await _apiClient.GetAsync(endpoint);
 
@@ -57,21 +57,21 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
 
-        public async Task Agregar(TipoDocumentoModel planContable)
+        public async Task Agregar(TipoDocumentoModel tipoDocumento)
         {
-            await RealizarPeticionAsync(() => _apiClient.PostAsync("tipo_docum_identidad", planContable), "agregar");
+            await RealizarPeticionAsync(() => _apiClient.PostAsync("tipo_docum_identidad", tipoDocumento), "agregar");
         }
 
-        public async Task Actualizar(TipoDocumentoModel planContable)
+        public async Task Actualizar(TipoDocumentoModel tipoDocumento)
         {
             // The route id comes from tip_doc_id on the model, which must be set before the
             // update.
-            await RealizarPeticionAsync(() => _apiClient.PutAsync($"tipo_docum_identidad/{planContable.tip_doc_id}", planContable), "actualizar");
+            await RealizarPeticionAsync(() => _apiClient.PutAsync($"tipo_docum_identidad/{tipoDocumento.tip_doc_id}", tipoDocumento), "actualizar");
         }
 
-        public async Task Eliminar(string entFinId)
+        public async Task Eliminar(string id)
         {
-            await RealizarPeticionAsync(() => _apiClient.DeleteAsync($"tipo_docum_identidad/{entFinId}"), "eliminar");
+            await RealizarPeticionAsync(() => _apiClient.DeleteAsync($"tipo_docum_identidad/{id}"), "eliminar");
         }
         /// <summary>
         /// Used for writes; the response body is ignored and only exceptions matter.

@@ -20,13 +20,13 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         }
 
         // Método para obtener los tipos de operación de diario, o uno solo por su id
-        public async Task<List<TipoOperacionDiarioModel>> ObtenerAsync(string? FinId = null)
+        public async Task<List<TipoOperacionDiarioModel>> ObtenerAsync(string? id = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
                 // A null id lists all types; any non-null id, even an empty string, targets a
                 // single-type path.
-                string endpoint = FinId != null ? $"tipo_operacion_diario/{FinId}" : "tipo_operacion_diario";
+                string endpoint = id != null ? $"tipo_operacion_diario/{id}" : "tipo_operacion_diario";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 // An empty body yields an empty list rather than a parse error.
@@ -67,9 +67,9 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
             // The URL uses entidad.valor as the id, so it must be set before updating.
             await EnviarSolicitudAsync(() => _apiClient.PutAsync("tipo_operacion_diario/" + entidad.valor, entidad), "actualizar");
         }
-        public async Task EliminarAsync(string entFinId)
+        public async Task EliminarAsync(string id)
         {
-            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("tipo_operacion_diario/" + entFinId), "eliminar");
+            await EnviarSolicitudAsync(() => _apiClient.DeleteAsync("tipo_operacion_diario/" + id), "eliminar");
         }
 
 
