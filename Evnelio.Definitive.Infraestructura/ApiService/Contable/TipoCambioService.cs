@@ -59,7 +59,7 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
                 // Configurar parámetros de la solicitud
                 var endpoint = "tipo_cambio_api";
 
-                var response = await _apiClient.GetAsync($"{endpoint}");
+                var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
                     return new TipoCambioModel();
