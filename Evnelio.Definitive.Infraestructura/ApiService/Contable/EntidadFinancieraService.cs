@@ -23,11 +23,11 @@ namespace Evnelio.Definitive.Infraestructura.ApiService.Contable
         /// With no id it lists all institutions; an id returns a one-item list. An empty body or a
         /// zero Count yields an empty list.
         /// </summary>
-        public async Task<List<EntidadFinancieraModel>> ObtenerEntidadesFinancierasAsync(string? FinId = null)
+        public async Task<List<EntidadFinancieraModel>> ObtenerEntidadesFinancierasAsync(string? entFinId = null)
         {
             return await EnviarSolicitudAsync(async () =>
             {
-                string endpoint = FinId != null ? $"entidad_financiera/{FinId}" : "entidad_financiera";
+                string endpoint = entFinId != null ? $"entidad_financiera/{entFinId}" : "entidad_financiera";
                 var response = await _apiClient.GetAsync(endpoint);
 
                 if (string.IsNullOrEmpty(response))
